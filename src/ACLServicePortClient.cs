@@ -24,8 +24,7 @@ namespace DotCMIS.CMISWebServicesReference {
             inValue.objectId = objectId;
             inValue.onlyBasicPermissions = onlyBasicPermissions;
             inValue.extension = extension;
-            getACLResponse retVal = ((ACLServicePort)(this)).getACL(inValue);
-            return retVal.ACL;
+            return ((ACLServicePort)(this)).getACL(inValue).ACL;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -41,8 +40,7 @@ namespace DotCMIS.CMISWebServicesReference {
             inValue.removeACEs = removeACEs;
             inValue.ACLPropagation = ACLPropagation;
             inValue.extension = extension;
-            applyACLResponse retVal = ((ACLServicePort)(this)).applyACL(inValue);
-            return retVal.ACL;
+            return ((ACLServicePort)(this)).applyACL(inValue).ACL;
         }
     }
 }

@@ -39,8 +39,7 @@ namespace DotCMIS.CMISWebServicesReference {
             inValue.repositoryId = repositoryId;
             inValue.objectId = objectId;
             inValue.extension = extension;
-            cancelCheckOutResponse retVal = ((VersioningServicePort)(this)).cancelCheckOut(inValue);
-            extension = retVal.extension;
+            extension = ((VersioningServicePort)(this)).cancelCheckOut(inValue).extension;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -82,8 +81,7 @@ namespace DotCMIS.CMISWebServicesReference {
             inValue.includePolicyIds = includePolicyIds;
             inValue.includeACL = includeACL;
             inValue.extension = extension;
-            getObjectOfLatestVersionResponse retVal = ((VersioningServicePort)(this)).getObjectOfLatestVersion(inValue);
-            return retVal.@object;
+            return ((VersioningServicePort)(this)).getObjectOfLatestVersion(inValue).@object;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -98,8 +96,7 @@ namespace DotCMIS.CMISWebServicesReference {
             inValue.major = major;
             inValue.filter = filter;
             inValue.extension = extension;
-            getPropertiesOfLatestVersionResponse retVal = ((VersioningServicePort)(this)).getPropertiesOfLatestVersion(inValue);
-            return retVal.properties;
+            return ((VersioningServicePort)(this)).getPropertiesOfLatestVersion(inValue).properties;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -114,8 +111,7 @@ namespace DotCMIS.CMISWebServicesReference {
             inValue.filter = filter;
             inValue.includeAllowableActions = includeAllowableActions;
             inValue.extension = extension;
-            getAllVersionsResponse retVal = ((VersioningServicePort)(this)).getAllVersions(inValue);
-            return retVal.objects;
+            return ((VersioningServicePort)(this)).getAllVersions(inValue).objects;
         }
     }
 }
